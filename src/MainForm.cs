@@ -80,7 +80,7 @@ namespace ImagePlatSimple
         public MainForm()
         {
             InitializeComponent();
-            scanpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\image\\";
+            scanpath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + Path.DirectorySeparatorChar + "image" + Path.DirectorySeparatorChar;
             if (!System.IO.Directory.Exists(scanpath))
             {
                 System.IO.Directory.CreateDirectory(scanpath);
@@ -544,10 +544,9 @@ namespace ImagePlatSimple
         {
             if (e.Image != null)
             {
-                // The file name has one-second resolution. Two pages saved in the same second get
-                // the same name, and Save overwrites the earlier one. The "s", "c" and "w"
-                // suffixes mark the capture source: scanner, camera or WIA.
-                string file = scanpath + DateTime.Now.ToString("yyyyMMddHHmmss") + "s.jpg";
+                // The file name has millisecond resolution, so each page of a batch gets its own
+                // name. The "s", "c" and "w" suffixes mark the capture source: scanner, camera or WIA.
+                string file = scanpath + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "s.jpg";
                 e.Image.Save(file, ImageFormat.Jpeg);
                 limage.Add(file);
                 // Ask TWAIN for the next page, so a feeder batch keeps going until it runs out of
@@ -582,7 +581,7 @@ namespace ImagePlatSimple
         private void button3_Click(object sender, EventArgs e)
         {
             // SND_ASYNC lets the shutter sound play without blocking the capture.
-            PlaySound(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\Bo.WAV", 0, SND_FILENAME | SND_ASYNC);
+            PlaySound(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Bo.WAV"), 0, SND_FILENAME | SND_ASYNC);
 
             // The current frame is null until the preview has produced a frame.
             if (videoSourcePlayer1.GetCurrentVideoFrame() != null)
@@ -682,11 +681,11 @@ namespace ImagePlatSimple
                 doc.AddCreator("belvizo");
                 doc.AddAuthor("belvizo");
                 doc.AddHeader("Expires", "0");
-                writer.SetPdfVersion(iTextSharp.text.pdf.PdfWriter.PDF_VERSION_1_7);
-                writer.AddViewerPreference(iTextSharp.text.pdf.PdfName.PRINTSCALING, iTextSharp.text.pdf.PdfName.NONE);
-                writer.AddViewerPreference(iTextSharp.text.pdf.PdfName.NUMCOPIES, new iTextSharp.text.pdf.PdfNumber(3));
-                writer.AddViewerPreference(iTextSharp.text.pdf.PdfName.PICKTRAYBYPDFSIZE, iTextSharp.text.pdf.PdfBoolean.PDFTRUE);
-                writer.AddViewerPreference(iTextSharp.text.pdf.PdfName.PAGELAYOUT, new iTextSharp.text.pdf.PdfNumber(512));
+                writer.SetPdfVersion(iTextSharp.text.pdf.PdfWriter.PdfVersion17);
+                writer.AddViewerPreference(iTextSharp.text.pdf.PdfName.Printscaling, iTextSharp.text.pdf.PdfName.None);
+                writer.AddViewerPreference(iTextSharp.text.pdf.PdfName.Numcopies, new iTextSharp.text.pdf.PdfNumber(3));
+                writer.AddViewerPreference(iTextSharp.text.pdf.PdfName.Picktraybypdfsize, iTextSharp.text.pdf.PdfBoolean.Pdftrue);
+                writer.AddViewerPreference(iTextSharp.text.pdf.PdfName.Pagelayout, new iTextSharp.text.pdf.PdfNumber(512));
                 writer.SetFullCompression();
 
                 // The metadata and viewer preferences above must be set before Open. After that
@@ -804,7 +803,7 @@ namespace ImagePlatSimple
                             File.Delete(tempPath);
                         image.SaveFile(tempPath);//保存
                         Image a = Image.FromFile(tempPath);
-                        string filename = scanpath  + DateTime.Now.ToString("yyyyMMddHHmmss") + "w.jpg"; //储存地址
+                        string filename = scanpath  + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "w.jpg"; //储存地址
                         a.Save(filename, System.Drawing.Imaging.ImageFormat.Jpeg);
                         a.Dispose();
                         File.Delete(tempPath);
@@ -835,6 +834,13 @@ namespace ImagePlatSimple
 
             SetWIAProperty(scannnerItem.Properties, "6154", brightnessPercents);
             SetWIAProperty(scannnerItem.Properties, "6155", contrastPercents);
+        }
+        /// <summary>
+        /// Sets the item property with the given id to the value.
+        /// </summary>
+        static void SetWIAProperty(WIA.Properties properties, object propName, object propValue)
+        {
+            properties[propName].Value = propValue;
         }
         private void button1_Click(object sender, EventArgs e)
         {
