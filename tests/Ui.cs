@@ -85,10 +85,10 @@ namespace ImagePlatSimple.Tests
         }
 
         /// <summary>Writes a picture of one colour, in the format its extension names.</summary>
-        public static string Picture(string file, Color color, DateTime? written = null)
+        public static string Picture(string file, Color color, DateTime? written = null, int width = 40)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(file));
-            using (Bitmap bitmap = new Bitmap(40, 30))
+            using (Bitmap bitmap = new Bitmap(width, width * 3 / 4))
             {
                 using (Graphics g = Graphics.FromImage(bitmap))
                     g.Clear(color);
