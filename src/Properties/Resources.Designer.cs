@@ -17,54 +17,66 @@ namespace ImagePlatSimple.Properties
             }
         }
 
+        /// <summary>
+        /// Each image is read once and the same Bitmap is handed out after that, so that setting
+        /// it again on a control changes nothing.
+        /// </summary>
+        private static System.Drawing.Bitmap Image(string name)
+        {
+            if (!images.ContainsKey(name))
+                images[name] = (System.Drawing.Bitmap)ResourceManager.GetObject(name);
+            return images[name];
+        }
+        private static readonly System.Collections.Generic.Dictionary<string, System.Drawing.Bitmap> images = new System.Collections.Generic.Dictionary<string, System.Drawing.Bitmap>();
+
         internal static System.Drawing.Bitmap ther
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("ther"); }
+            get { return Image("ther"); }
         }
 
         internal static System.Drawing.Bitmap refresh
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("refresh"); }
+            get { return Image("refresh"); }
         }
 
         internal static System.Drawing.Bitmap exit
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("exit"); }
+            get { return Image("exit"); }
         }
 
         internal static System.Drawing.Bitmap setup
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("setup"); }
+            get { return Image("setup"); }
         }
 
         internal static System.Drawing.Bitmap @get
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("get"); }
+            get { return Image("get"); }
         }
 
         internal static System.Drawing.Bitmap camera
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("camera"); }
+            get { return Image("camera"); }
         }
 
         internal static System.Drawing.Bitmap folder
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("folder"); }
+            get { return Image("folder"); }
         }
 
         internal static System.Drawing.Bitmap sanner
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("sanner"); }
+            get { return Image("sanner"); }
         }
 
         internal static System.Drawing.Bitmap play
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("play"); }
+            get { return Image("play"); }
         }
 
         internal static System.Drawing.Bitmap stop
         {
-            get { return (System.Drawing.Bitmap)ResourceManager.GetObject("stop"); }
+            get { return Image("stop"); }
         }
     }
 }
