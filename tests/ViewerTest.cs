@@ -45,9 +45,11 @@ namespace ImagePlatSimple.Tests
             {
                 Ui.List(form).Items[1].Selected = true;
                 Ui.Handle(form, "browerMenuToolStripMenuItem_Click");
+                for (int i = 0; i < 50 && !File.Exists(record); i++)
+                    System.Threading.Thread.Sleep(100);
                 Ui.List(form).ClearSelection();
                 Ui.Handle(form, "browerMenuToolStripMenuItem_Click");
-                for (int i = 0; i < 50 && (!File.Exists(record) || File.ReadAllLines(record).Length < 2); i++)
+                for (int i = 0; i < 50 && File.ReadAllLines(record).Length < 2; i++)
                     System.Threading.Thread.Sleep(100);
                 Assert.Equal(new[] { "/e,/select," + Path.Combine(Ui.ImageDir, "a.jpg"), "/e," + Ui.ImageDir + Path.DirectorySeparatorChar },
                     File.ReadAllLines(record));
