@@ -6,6 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Stubs;
 
 namespace AForge.Video
 {
@@ -52,10 +53,7 @@ namespace AForge.Video.DirectShow
     {
         public FilterInfoCollection(Guid category)
         {
-            string devices = Environment.GetEnvironmentVariable("IMAGEPLAT_DEVICES");
-            string folder = devices == null ? null : Path.Combine(devices, "webcam");
-            if (folder != null && Directory.Exists(folder))
-                AddRange(Directory.GetDirectories(folder).OrderBy(d => d, StringComparer.Ordinal).Select(d => new FilterInfo(d)));
+            AddRange(DeviceFolder.Devices("webcam").Select(d => new FilterInfo(d)));
         }
     }
 
@@ -98,16 +96,12 @@ namespace AForge.Video.DirectShow
 
         void Run()
         {
-            string[] extensions = { ".jpg", ".jpeg", ".png", ".bmp", ".gif", ".tif", ".tiff" };
-            List<string> files = Directory.GetFiles(folder)
-                .Where(f => extensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
-                .OrderBy(f => f, StringComparer.Ordinal).ToList();
+            string[] files = DeviceFolder.Images(folder);
             for (int i = 0; !stopEvent.WaitOne(i == 0 ? 0 : 200); i++)
             {
-                if (files.Count == 0)
+                if (files.Length == 0)
                     continue;
-                using (var stream = new MemoryStream(File.ReadAllBytes(files[i % files.Count])))
-                using (var frame = new Bitmap(stream))
+                using (Bitmap frame = DeviceFolder.Load(files[i % files.Length]))
                     NewFrame?.Invoke(this, new NewFrameEventArgs(frame));
             }
         }

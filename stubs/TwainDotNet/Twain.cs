@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using Stubs;
 
 namespace TwainDotNet
 {
@@ -45,7 +46,6 @@ namespace TwainDotNet
 
     public class Twain
     {
-        static readonly string[] Extensions = { ".jpg", ".jpeg", ".png", ".bmp", ".gif", ".tif", ".tiff" };
         string source;
 
         public Twain(IWindowsMessageHook messageHook)
@@ -55,44 +55,23 @@ namespace TwainDotNet
         public event EventHandler<TransferImageEventArgs> TransferImage;
         public event EventHandler<ScanningCompleteEventArgs> ScanningComplete;
 
-        static string Root
-        {
-            get
-            {
-                string devices = Environment.GetEnvironmentVariable("IMAGEPLAT_DEVICES");
-                return devices == null ? null : Path.Combine(devices, "twain");
-            }
-        }
-
         public IList<string> SourceNames
         {
-            get
-            {
-                if (Root == null || !Directory.Exists(Root))
-                    return new List<string>();
-                return Directory.GetDirectories(Root).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal).ToList();
-            }
+            get { return DeviceFolder.Devices("twain").Select(Path.GetFileName).ToList(); }
         }
 
         public void SelectSource(string name)
         {
-            if (!SourceNames.Contains(name))
+            source = DeviceFolder.Devices("twain").FirstOrDefault(d => Path.GetFileName(d) == name);
+            if (source == null)
                 throw new TwainException("Source not found: " + name);
-            source = name;
         }
 
         public void StartScanning(ScanSettings settings)
         {
-            var pages = Directory.GetFiles(Path.Combine(Root, source))
-                .Where(f => Extensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
-                .OrderBy(f => f, StringComparer.Ordinal);
-            foreach (string page in pages)
+            foreach (string page in DeviceFolder.Images(source))
             {
-                Bitmap image;
-                using (var stream = new MemoryStream(File.ReadAllBytes(page)))
-                using (var decoded = new Bitmap(stream))
-                    image = new Bitmap(decoded);
-                var e = new TransferImageEventArgs(image);
+                var e = new TransferImageEventArgs(DeviceFolder.Load(page));
                 TransferImage?.Invoke(this, e);
                 if (!e.ContinueScanning)
                     break;

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using Stubs;
 
 namespace WIA
 {
@@ -122,11 +123,7 @@ namespace WIA
     {
         internal Device(string folder)
         {
-            string[] extensions = { ".jpg", ".jpeg", ".png", ".bmp", ".gif", ".tif", ".tiff" };
-            Items = new Items(Directory.GetFiles(folder)
-                .Where(f => extensions.Contains(Path.GetExtension(f).ToLowerInvariant()))
-                .OrderBy(f => f, StringComparer.Ordinal)
-                .Select(f => new Item(f)).ToList());
+            Items = new Items(DeviceFolder.Images(folder).Select(f => new Item(f)).ToList());
         }
 
         public Items Items { get; private set; }
@@ -157,18 +154,12 @@ namespace WIA
         public DeviceManager()
         {
             DeviceInfos = new List<DeviceInfo>();
-            string devices = Environment.GetEnvironmentVariable("IMAGEPLAT_DEVICES");
-            if (devices == null)
-                return;
             var types = new[] { WiaDeviceType.ScannerDeviceType, WiaDeviceType.CameraDeviceType, WiaDeviceType.VideoDeviceType };
             foreach (WiaDeviceType type in types)
             {
-                string folder = Path.Combine(devices, "wia", type.ToString().Replace("DeviceType", "").ToLowerInvariant());
-                if (Directory.Exists(folder))
-                {
-                    foreach (string device in Directory.GetDirectories(folder).OrderBy(d => d, StringComparer.Ordinal))
-                        DeviceInfos.Add(new DeviceInfo(device, type));
-                }
+                string kind = Path.Combine("wia", type.ToString().Replace("DeviceType", "").ToLowerInvariant());
+                foreach (string device in DeviceFolder.Devices(kind))
+                    DeviceInfos.Add(new DeviceInfo(device, type));
             }
         }
 
@@ -181,9 +172,7 @@ namespace WIA
 
         internal ImageFile(string file)
         {
-            using (var stream = new MemoryStream(System.IO.File.ReadAllBytes(file)))
-            using (var decoded = new Bitmap(stream))
-                picture = new Bitmap(decoded);
+            picture = DeviceFolder.Load(file);
         }
 
         public void SaveFile(string path)
