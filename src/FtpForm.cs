@@ -12,28 +12,26 @@ namespace ImagePlatSimple
     {
         private static readonly string[] keys = { "ftpadress", "ftpport", "ftpuser", "ftppwd", "ftppath" };
 
+        private readonly TextBox[] boxes;
+
         public FtpForm()
         {
             InitializeComponent();
-        }
-
-        private TextBox[] Boxes
-        {
-            get { return new TextBox[] { textBox1, textBox2, textBox3, textBox4, textBox5 }; }
+            boxes = new TextBox[] { textBox1, textBox2, textBox3, textBox4, textBox5 };
         }
 
         private void FtpForm_Load(object sender, EventArgs e)
         {
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             for (int i = 0; i < keys.Length; i++)
-                Boxes[i].Text = config.AppSettings.Settings[keys[i]].Value;
+                boxes[i].Text = config.AppSettings.Settings[keys[i]].Value;
         }
 
         private void button1_Click(object sender, EventArgs e)
         {
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
             for (int i = 0; i < keys.Length; i++)
-                config.AppSettings.Settings[keys[i]].Value = Boxes[i].Text;
+                config.AppSettings.Settings[keys[i]].Value = boxes[i].Text;
             config.Save();
             ConfigurationManager.RefreshSection("appSettings");
             this.DialogResult = DialogResult.OK;
