@@ -583,12 +583,15 @@ namespace ImagePlatSimple
             // SND_ASYNC lets the shutter sound play without blocking the capture.
             PlaySound(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Bo.WAV"), 0, SND_FILENAME | SND_ASYNC);
 
-            // The current frame is null until the preview has produced a frame.
-            if (videoSourcePlayer1.GetCurrentVideoFrame() != null)
+            // The current frame is null until the preview has produced a frame. Each call hands
+            // out a new copy of the frame, so it is taken once and disposed after saving.
+            Bitmap frame = videoSourcePlayer1.GetCurrentVideoFrame();
+            if (frame != null)
             {
-                string file = scanpath + DateTime.Now.ToString("yyyyMMddHHmmss") + "c.jpg";
-                videoSourcePlayer1.GetCurrentVideoFrame().Save(file,
+                string file = scanpath + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "c.jpg";
+                frame.Save(file,
                         System.Drawing.Imaging.ImageFormat.Jpeg);
+                frame.Dispose();
                 imageListView1.Items.Add(file);
                 imageListView1.vScrollBar.Value = imageListView1.vScrollBar.Maximum;
                 imageListView1.mViewOffset.Y = imageListView1.vScrollBar.Value;
@@ -603,11 +606,11 @@ namespace ImagePlatSimple
         }
         public void SaveTif(string filename, ImageListView.ImageListViewSelectedItemCollection sitem)
         {
+            FreeImageAPI.FIMULTIBITMAP dst = default(FreeImageAPI.FIMULTIBITMAP);
             try
             {
                 // Every selected file becomes one page. The multipage file is opened in create
                 // mode, so an existing file with this name is replaced.
-                FreeImageAPI.FIMULTIBITMAP dst = default(FreeImageAPI.FIMULTIBITMAP);
                 dst = FreeImageAPI.FreeImage.OpenMultiBitmap(
                     FreeImageAPI.FREE_IMAGE_FORMAT.FIF_TIFF, filename, true,
                     false, false, FreeImageAPI.FREE_IMAGE_LOAD_FLAGS.DEFAULT);
@@ -650,19 +653,28 @@ namespace ImagePlatSimple
                     // If FreeImage cannot decode the file, it falls back to GDI+ and converts the
                     // Bitmap, so any format GDI+ reads still becomes a page.
                     if (src.IsNull)
-                        src = FreeImageAPI.FreeImage.CreateFromBitmap(new Bitmap(item.FileName));
+                        using (Bitmap bitmap = new Bitmap(item.FileName))
+                            src = FreeImageAPI.FreeImage.CreateFromBitmap(bitmap);
                     FreeImageAPI.FreeImage.AppendPage(dst, src);
                     // AppendPage keeps its own copy of the page, so the source bitmap is freed on
                     // every pass.
                     FreeImageAPI.FreeImage.Unload(src);
                 }
                 // The pages are written with CCITT Group 4 compression when the file is closed.
-                if (!FreeImageAPI.FreeImage.CloseMultiBitmap(dst, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.TIFF_CCITTFAX4))
-                    return;
+                // Closing frees the handle even when writing fails, so it is not closed twice.
+                FreeImageAPI.FIMULTIBITMAP written = dst;
+                dst = default(FreeImageAPI.FIMULTIBITMAP);
+                if (!FreeImageAPI.FreeImage.CloseMultiBitmap(written, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.TIFF_CCITTFAX4))
+                    throw new IOException(filename);
             }
             catch (System.Exception ex)
             {
-
+                // A page that fails to load leaves the multipage file open; closing a null
+                // handle does nothing. The error is shown, then thrown on, so that the caller
+                // neither opens nor uploads the file.
+                FreeImageAPI.FreeImage.CloseMultiBitmap(dst, FreeImageAPI.FREE_IMAGE_SAVE_FLAGS.DEFAULT);
+                MessageBox.Show(ex.Message);
+                throw;
             }
 
         }
@@ -670,10 +682,11 @@ namespace ImagePlatSimple
         {
             //新建一个文档 A4纸
             iTextSharp.text.Document doc = new iTextSharp.text.Document(iTextSharp.text.PageSize.A4);
+            FileStream stream = null;
             try
             {
                 //以PDF格式保存文件，并直接流输出    
-                iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, new FileStream(filename, System.IO.FileMode.Create));
+                iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(doc, stream = new FileStream(filename, System.IO.FileMode.Create));
 
                 doc.AddTitle("belvizo");
                 doc.AddSubject("belvizo");
@@ -712,7 +725,12 @@ namespace ImagePlatSimple
             }
             catch (Exception ex)
             {
-
+                // A page that fails leaves the document open: its file is released here. The
+                // error is shown, then thrown on, so that the caller neither opens nor uploads it.
+                if (stream != null)
+                    stream.Dispose();
+                MessageBox.Show(ex.Message);
+                throw;
             }
         }
         private bool startstate = false;
@@ -769,7 +787,7 @@ namespace ImagePlatSimple
                         File.Delete(tempPath);
                     image.SaveFile(tempPath);//保存
                     Image a = Image.FromFile(tempPath);
-                    string filename = scanpath + DateTime.Now.ToString("yyyyMMddHHmmss") + "w.jpg"; //储存地址
+                    string filename = scanpath + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "w.jpg"; //储存地址
                     a.Save(filename, System.Drawing.Imaging.ImageFormat.Jpeg);
                     // Image.FromFile keeps the file locked, so the image must be disposed before
                     // the temp file can be deleted.
@@ -912,36 +930,43 @@ namespace ImagePlatSimple
             {
                 this.Enabled = false;
                 int i = 0;
-                foreach (WIA.DeviceInfo info in manager.DeviceInfos)
+                try
                 {
-                    // The combo index is matched to the DeviceInfos position by counting, not by
-                    // name.
-                    if (i == comboBox3.SelectedIndex)
+                    foreach (WIA.DeviceInfo info in manager.DeviceInfos)
                     {
-                        if(info.Type ==WiaDeviceType.ScannerDeviceType )
+                        // The combo index is matched to the DeviceInfos position by counting, not by
+                        // name.
+                        if (i == comboBox3.SelectedIndex)
                         {
-                            device = info.Connect();
-                            type = 0;
-                        }    
-                        else if (info.Type == WiaDeviceType.CameraDeviceType)
-                        {
-                             device = info.Connect();
-                            type = 1;
+                            if(info.Type ==WiaDeviceType.ScannerDeviceType )
+                            {
+                                device = info.Connect();
+                                type = 0;
+                            }    
+                            else if (info.Type == WiaDeviceType.CameraDeviceType)
+                            {
+                                 device = info.Connect();
+                                type = 1;
+                            }
+                            else if(info.Type == WiaDeviceType.VideoDeviceType)
+                            {
+                                device = info.Connect();
+                                type = 2;
+                            }
+                            else
+                            {
+                                device = info.Connect();
+                                type = 3;
+                            }
                         }
-                        else if(info.Type == WiaDeviceType.VideoDeviceType)
-                        {
-                            device = info.Connect();
-                            type = 2;
-                        }
-                        else
-                        {
-                            device = info.Connect();
-                            type = 3;
-                        }
+                        i++;
                     }
-                    i++;
                 }
-                this.Enabled = true;
+                finally
+                {
+                    // Connect throws for a busy or unplugged device; the form is enabled again.
+                    this.Enabled = true;
+                }
             }
         }
 
@@ -972,8 +997,7 @@ namespace ImagePlatSimple
 
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    // SavePdf swallows its own errors, so Process.Start may open a missing or
-                    // partial file and throw here.
+                    // SavePdf shows and throws its own errors, so a failed file is not opened.
                     this.SavePdf(saveFileDialog.FileName, imageListView1.SelectedItems);
                     Process.Start(saveFileDialog.FileName);
                 }
@@ -1027,10 +1051,11 @@ namespace ImagePlatSimple
         {
             if (!File.Exists(filename))
                 return false;
+            FtpLib.FtpConnection ftpconnect = null;
             try
             {
                 // FTP上传, 将文件保存到FTP中间服务器上
-                FtpLib.FtpConnection ftpconnect = new FtpLib.FtpConnection(this.ftpaddress, Convert.ToInt32(this.ftpport), this.ftpuser, this.ftppwd);
+                ftpconnect = new FtpLib.FtpConnection(this.ftpaddress, Convert.ToInt32(this.ftpport), this.ftpuser, this.ftppwd);
                 ftpconnect.Open();//打开连接
                 ftpconnect.Login();//登录
 
@@ -1049,16 +1074,22 @@ namespace ImagePlatSimple
             }
             catch (System.Exception ex)
             {
+                if (ftpconnect != null)
+                    ftpconnect.Close();
                 return false;
             }
         }
         public void Upload(ImageListView.ImageListViewSelectedItemCollection sitem)
         {
+            List<string> failed = new List<string>();
             foreach(ImageListViewItem item in sitem)
             {
-                // The per-file result is ignored, so failed uploads are not reported.
-                this.UploadFileBy(item.FileName);
+                // Files that fail to upload are named in one message at the end.
+                if (!this.UploadFileBy(item.FileName))
+                    failed.Add(item.FileName);
             }
+            if (failed.Count > 0)
+                MessageBox.Show("FTP上传失败\r\n" + string.Join("\r\n", failed));
 
         }
         private void ftp上传ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1093,7 +1124,8 @@ namespace ImagePlatSimple
                 {
                     this.SavePdf(saveFileDialog.FileName, imageListView1.SelectedItems);
                     // Uploads the merged file that was just written, not the source images.
-                    this.UploadFileBy(saveFileDialog.FileName);
+                    if (!this.UploadFileBy(saveFileDialog.FileName))
+                        MessageBox.Show("FTP上传失败\r\n" + saveFileDialog.FileName);
                     Process.Start(saveFileDialog.FileName);
                 }
             }
@@ -1124,7 +1156,8 @@ namespace ImagePlatSimple
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     this.SaveTif(saveFileDialog.FileName, imageListView1.SelectedItems);
-                    this.UploadFileBy(saveFileDialog.FileName);
+                    if (!this.UploadFileBy(saveFileDialog.FileName))
+                        MessageBox.Show("FTP上传失败\r\n" + saveFileDialog.FileName);
                     Process.Start(saveFileDialog.FileName);
                 }
             }
@@ -1153,8 +1186,9 @@ namespace ImagePlatSimple
                 {
                     imageListView1.SuspendLayout();
                     // Each file is deleted before its item is removed. If a delete throws, the
-                    // loop stops, and the rest of the selection stays on disk and in the view.
-                    foreach (ImageListViewItem item in imageListView1.SelectedItems)
+                    // loop stops, the rest of the selection stays on disk and in the view, and the
+                    // error is shown. The loop runs over a copy, as it removes selected items.
+                    foreach (ImageListViewItem item in new List<ImageListViewItem>(imageListView1.SelectedItems))
                     {
                         File.Delete(item.FileName);
                         imageListView1.Items.Remove(item);
@@ -1166,7 +1200,8 @@ namespace ImagePlatSimple
             }
             catch (Exception ex)
             {
-
+                imageListView1.ResumeLayout(true);
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -1257,7 +1292,8 @@ namespace ImagePlatSimple
             }
             catch (Exception ex)
             {
-
+                imageListView1.ResumeLayout(true);
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -15,9 +15,12 @@ namespace ImagePlatSimple.Tests
     public class DeviceTest : IDisposable
     {
         readonly string devices = Path.Combine(Path.GetTempPath(), "imageplat-devices-" + Guid.NewGuid().ToString("N"));
+        readonly string configFile = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).FilePath;
+        readonly string config;
 
         public DeviceTest()
         {
+            config = File.ReadAllText(configFile);
             // Pages as large as a scan, so that saving one takes longer than the millisecond that
             // tells their names apart.
             Ui.Picture(Path.Combine(devices, "twain", "Feeder", "1.jpg"), Color.Red, null, 1600);
@@ -25,13 +28,15 @@ namespace ImagePlatSimple.Tests
             Ui.Picture(Path.Combine(devices, "wia", "scanner", "Flatbed", "1.jpg"), Color.Blue, null, 1600);
             Ui.Picture(Path.Combine(devices, "wia", "scanner", "Flatbed", "2.jpg"), Color.Yellow, null, 1600);
             Ui.Picture(Path.Combine(devices, "wia", "camera", "Camera", "1.jpg"), Color.Black);
-            Ui.Picture(Path.Combine(devices, "webcam", "Webcam", "1.jpg"), Color.White);
-            Ui.Picture(Path.Combine(devices, "webcam", "Webcam", "2.jpg"), Color.Gray);
+            Ui.Picture(Path.Combine(devices, "webcam", "Webcam", "1.jpg"), Color.White, null, 640);
+            Ui.Picture(Path.Combine(devices, "webcam", "Webcam", "2.jpg"), Color.Gray, null, 640);
         }
 
         public void Dispose()
         {
             Directory.Delete(devices, true);
+            // Closing the form saves the devices that a test chose; the next test starts from the settings as they were.
+            File.WriteAllText(configFile, config);
         }
 
         static string[] Saved(string suffix)
@@ -112,6 +117,22 @@ namespace ImagePlatSimple.Tests
         }
 
         [Fact]
+        public void UnpluggedWiaDeviceLeavesFormEnabled()
+        {
+            MainForm form = Ui.Open(devices);
+            try
+            {
+                Directory.Delete(Path.Combine(devices, "wia", "camera", "Camera"), true);
+                Assert.ThrowsAny<Exception>(() => Ui.Get<ComboBox>(form, "comboBox3").SelectedIndex = 1);
+                Assert.True(form.Enabled);
+            }
+            finally
+            {
+                Ui.Close(form);
+            }
+        }
+
+        [Fact]
         public void WebcamPreviewTurnsOnAndOffAndCaptures()
         {
             MainForm form = Ui.Open(devices);
@@ -127,8 +148,9 @@ namespace ImagePlatSimple.Tests
                     System.Threading.Thread.Sleep(50);
                 }
                 Ui.Handle(form, "button3_Click");
-                Assert.Single(Saved("c.jpg"));
-                Assert.Single(Ui.List(form).Items);
+                Ui.Handle(form, "button3_Click");
+                Assert.Equal(2, Saved("c.jpg").Length);
+                Assert.Equal(2, Ui.List(form).Items.Count);
                 Ui.Handle(form, "button4_Click");
                 Assert.False(player.IsRunning);
             }
@@ -156,8 +178,6 @@ namespace ImagePlatSimple.Tests
             Assert.Equal("Camera", config.AppSettings.Settings["wianame"].Value);
             Assert.Equal("Feeder", config.AppSettings.Settings["scannername"].Value);
             Assert.Equal("Webcam", config.AppSettings.Settings["cameraname"].Value);
-            config.AppSettings.Settings["devicetype"].Value = "1";
-            config.Save();
         }
     }
 }

@@ -76,13 +76,18 @@ namespace ImagePlatSimple.Tests
         }
 
         [Fact]
-        public void RefusedLoginReturnsFalse()
+        public void RefusedLoginReturnsFalseAndNamesEveryFailedFile()
         {
-            MainForm form = Ui.Open(null, "a.jpg");
+            MainForm form = Ui.Open(null, "a.jpg", "b.jpg");
             try
             {
                 typeof(MainForm).GetField("ftppwd", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(form, "wrong");
                 Assert.False((bool)Ui.Call(form, "UploadFileBy", Ui.List(form).Items[0].FileName));
+                Ui.Keys(form, Keys.Control | Keys.A);
+                var answered = Ui.OnDialog(d => Ui.Press(d, "OK"));
+                Ui.Handle(form, "ftp上传ToolStripMenuItem_Click");
+                Assert.Contains("a.jpg", answered());
+                Assert.Contains("b.jpg", answered());
             }
             finally
             {

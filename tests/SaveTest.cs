@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -23,6 +24,34 @@ namespace ImagePlatSimple.Tests
                     Assert.Equal(2, reader.NumberOfPages);
                 using (Image image = Image.FromFile(tif))
                     Assert.Equal(2, image.GetFrameCount(FrameDimension.Page));
+            }
+            finally
+            {
+                Ui.Close(form);
+                File.Delete(pdf);
+                File.Delete(tif);
+            }
+        }
+
+        [Fact]
+        public void DamagedImageIsReportedAndStopsPdfAndTifSave()
+        {
+            MainForm form = Ui.Open(null, "a.jpg");
+            string pdf = Path.GetTempFileName(), tif = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(Path.Combine(Ui.ImageDir, "b.jpg"), "not a picture");
+                Ui.Handle(form, "刷新ToolStripMenuItem_Click");
+                Ui.Keys(form, Keys.Control | Keys.A);
+                foreach (Action save in new Action[] { () => form.SavePdf(pdf, Ui.List(form).SelectedItems), () => form.SaveTif(tif, Ui.List(form).SelectedItems) })
+                {
+                    var answered = Ui.OnDialog(d => Ui.Press(d, "OK"));
+                    Exception thrown = Record.Exception(save);
+                    Assert.NotNull(answered());
+                    Assert.NotNull(thrown);
+                }
+                // libfreeimage keeps this cache beside the target while the multipage file is open.
+                Assert.False(File.Exists(Path.ChangeExtension(tif, ".ficache")));
             }
             finally
             {

@@ -23,6 +23,7 @@ namespace FreeImageAPI
 
     public enum FREE_IMAGE_SAVE_FLAGS
     {
+        DEFAULT = 0,
         TIFF_CCITTFAX4 = 0x2000
     }
 
