@@ -149,10 +149,10 @@ namespace ImagePlatSimple
                 System.Configuration.ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                 System.Configuration.ConfigurationManager.RefreshSection("appSettings");
                 this.expandableSplitter1.Expanded = Convert.ToInt32(ConfigurationManager.AppSettings["expanded"]) == 1 ? true : false;
-                // This local hides the type field, which holds the WIA device kind. thumbtype only
-                // controls where the thumbnail panel docks: 0 is bottom, anything else is top.
-                int type = Convert.ToInt32(ConfigurationManager.AppSettings["thumbtype"]);
-                switch (type)
+                // thumbtype only controls where the thumbnail panel docks: 0 is bottom, anything
+                // else is top.
+                int thumbtype = Convert.ToInt32(ConfigurationManager.AppSettings["thumbtype"]);
+                switch (thumbtype)
                 {
                     case 0:
                         panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
@@ -174,8 +174,8 @@ namespace ImagePlatSimple
                 logo = System.Configuration.ConfigurationManager.AppSettings["logo"].ToString();
                 // devicetype 2 is the camera, 3 is the webcam, and 1 or any other value is the
                 // scanner. SaveConfig writes the same codes back.
-                int typde = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["devicetype"].ToString());
-                switch (typde)
+                int devicetype = Convert.ToInt32(System.Configuration.ConfigurationManager.AppSettings["devicetype"].ToString());
+                switch (devicetype)
                 {
                     case 2:
                         this.radioButton2.Checked = true;
@@ -786,12 +786,12 @@ namespace ImagePlatSimple
                     if (File.Exists(tempPath))
                         File.Delete(tempPath);
                     image.SaveFile(tempPath);//保存
-                    Image a = Image.FromFile(tempPath);
+                    Image picture = Image.FromFile(tempPath);
                     string filename = scanpath + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "w.jpg"; //储存地址
-                    a.Save(filename, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    picture.Save(filename, System.Drawing.Imaging.ImageFormat.Jpeg);
                     // Image.FromFile keeps the file locked, so the image must be disposed before
                     // the temp file can be deleted.
-                    a.Dispose();
+                    picture.Dispose();
                     File.Delete(tempPath);
                     imageListView1.Items.Add(filename);
                 }
@@ -820,10 +820,10 @@ namespace ImagePlatSimple
                         if (File.Exists(tempPath))
                             File.Delete(tempPath);
                         image.SaveFile(tempPath);//保存
-                        Image a = Image.FromFile(tempPath);
+                        Image picture = Image.FromFile(tempPath);
                         string filename = scanpath  + DateTime.Now.ToString("yyyyMMddHHmmssfff") + "w.jpg"; //储存地址
-                        a.Save(filename, System.Drawing.Imaging.ImageFormat.Jpeg);
-                        a.Dispose();
+                        picture.Save(filename, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        picture.Dispose();
                         File.Delete(tempPath);
                         imageListView1.Items.Add(filename);
                     }
@@ -837,21 +837,21 @@ namespace ImagePlatSimple
         /// Writes the given values to the item's WIA properties by numeric id. The extent ids are
         /// skipped when their value is 0.
         /// </summary>
-        static void AdjustScannerSettings(IItem scannnerItem, int scanResolutionDPI, int scanStartLeftPixel, int scanStartTopPixel,
+        static void AdjustScannerSettings(IItem scannerItem, int scanResolutionDPI, int scanStartLeftPixel, int scanStartTopPixel,
             int scanWidthPixels, int scanHeightPixels, int brightnessPercents, int contrastPercents)
         {
-            SetWIAProperty(scannnerItem.Properties, "6147", scanResolutionDPI);
-            SetWIAProperty(scannnerItem.Properties, "6148", scanResolutionDPI);
-            SetWIAProperty(scannnerItem.Properties, "6149", scanStartLeftPixel);
-            SetWIAProperty(scannnerItem.Properties, "6150", scanStartTopPixel);
+            SetWIAProperty(scannerItem.Properties, "6147", scanResolutionDPI);
+            SetWIAProperty(scannerItem.Properties, "6148", scanResolutionDPI);
+            SetWIAProperty(scannerItem.Properties, "6149", scanStartLeftPixel);
+            SetWIAProperty(scannerItem.Properties, "6150", scanStartTopPixel);
 
             if (scanWidthPixels != 0)
-                SetWIAProperty(scannnerItem.Properties, "6151", scanWidthPixels);
+                SetWIAProperty(scannerItem.Properties, "6151", scanWidthPixels);
             if (scanHeightPixels != 0)
-                SetWIAProperty(scannnerItem.Properties, "6152", scanHeightPixels);
+                SetWIAProperty(scannerItem.Properties, "6152", scanHeightPixels);
 
-            SetWIAProperty(scannnerItem.Properties, "6154", brightnessPercents);
-            SetWIAProperty(scannnerItem.Properties, "6155", contrastPercents);
+            SetWIAProperty(scannerItem.Properties, "6154", brightnessPercents);
+            SetWIAProperty(scannerItem.Properties, "6155", contrastPercents);
         }
         /// <summary>
         /// Sets the item property with the given id to the value.
@@ -890,8 +890,8 @@ namespace ImagePlatSimple
 
         private void imageListView1_ItemDoubleClick(object sender, ItemClickEventArgs e)
         {
-            ShowImageForm m = new ShowImageForm(e.Item.FileName);
-            m.ShowDialog();
+            ShowImageForm form = new ShowImageForm(e.Item.FileName);
+            form.ShowDialog();
         }
 
         private void button5_Click(object sender, EventArgs e)
