@@ -33,11 +33,10 @@ namespace ImagePlatSimple
         }
         public void SetWindowRegion()
         {
-            GraphicsPath FormPath = new GraphicsPath();
             // The region starts at -1 and is one pixel wider so the border edge is clipped cleanly
             // by the rounded path.
             Rectangle rect = new Rectangle(-1, -1, this.Width + 1, this.Height);
-            FormPath = GetRoundedRectPath(rect, 30);
+            GraphicsPath FormPath = GetRoundedRectPath(rect, 30);
             this.Region = new Region(FormPath);
         }
         private GraphicsPath GetRoundedRectPath(Rectangle rect, int radius)
@@ -227,7 +226,7 @@ namespace ImagePlatSimple
         private void SaveConfig()
         {
             System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.AppSettings.Settings["expanded"].Value = (this.expandableSplitter1.Expanded == true) ? (1).ToString() : (0).ToString();
+            config.AppSettings.Settings["expanded"].Value = (this.expandableSplitter1.Expanded == true) ? "1" : "0";
 
 
             if (comboBox4.SelectedItem != null)
